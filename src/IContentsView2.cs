@@ -12,7 +12,7 @@ namespace ESRI.ArcGIS.ArcGlobe
     /// vtable; methods must stay in this order with the base members first, or calls land on the
     /// wrong native slot.
     /// </summary>
-    [Guid("B461CDE5-216D-11D6-B2B3-00508BCDDE28"), ComImport, TypeLibType(0x100), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [Guid("B461CDE5-216D-11D6-B2B3-00508BCDDE28"), ComImport, TypeLibType(TypeLibTypeFlags.FOleAutomation), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IContentsView2 : ESRI.ArcGIS.ArcMapUI.IContentsView
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
